@@ -100,7 +100,7 @@ public class ActorManager : MonoBehaviour
         if (viewType_Str == "Hero")
         {
             // Load data from the framework object
-            artworkSprite.sprite = Resources.Load<Sprite>(playerInfoList_Pil.hero_PiLst[selectedOption].avatar_Str);
+            artworkSprite.sprite = Resources.Load<Sprite>(Path.ChangeExtension(playerInfoList_Pil.hero_PiLst[selectedOption].avatar_Str, null));
             nameText.text = playerInfoList_Pil.hero_PiLst[selectedOption].name_Str;
             idText.text = playerInfoList_Pil.hero_PiLst[selectedOption].id_Str;
             countryText.text = playerInfoList_Pil.hero_PiLst[selectedOption].countryName_Str;
@@ -108,7 +108,7 @@ public class ActorManager : MonoBehaviour
         else
         {
             // Load data from the framework object
-            artworkSprite.sprite = Resources.Load<Sprite>(playerInfoList_Pil.opponent_PiLst[selectedOption].avatar_Str);
+            artworkSprite.sprite = Resources.Load<Sprite>(Path.ChangeExtension(playerInfoList_Pil.opponent_PiLst[selectedOption].avatar_Str, null));
             nameText.text = playerInfoList_Pil.opponent_PiLst[selectedOption].name_Str;
             idText.text = playerInfoList_Pil.opponent_PiLst[selectedOption].id_Str;
             countryText.text = playerInfoList_Pil.opponent_PiLst[selectedOption].countryName_Str;
@@ -182,7 +182,7 @@ public class ActorManager : MonoBehaviour
         // Replaces any list assigned in the Inspector. When the JSON file exists, its contents win
         // over the defaults below.
         playerInfoList_Pil = new PlayerInfoList();
-        string jsonPath = Application.persistentDataPath + "/heroData.json";
+        string jsonPath = Application.persistentDataPath + "/HeroData.json";
         if (File.Exists(jsonPath))
         {
             string playerInfoList_Str = File.ReadAllText(jsonPath, System.Text.Encoding.UTF8);
@@ -216,7 +216,7 @@ public class ActorManager : MonoBehaviour
     public void GetOpponentData()
     {
         playerInfoList_Pil = new PlayerInfoList();
-        string jsonPath = Application.persistentDataPath + "/opponentData.json";
+        string jsonPath = Application.persistentDataPath + "/OpponentData.json";
         if (File.Exists(jsonPath))
         {
             string playerInfoList_Str = File.ReadAllText(jsonPath, System.Text.Encoding.UTF8);

@@ -35,7 +35,7 @@ public class DBManager : MonoBehaviour
         form.AddField("image", imageString);
 
 
-        using (UnityWebRequest www = UnityWebRequest.Post("", form))
+        using (UnityWebRequest www = UnityWebRequest.Post("https://scoreportal.example/picture-upload?p=1314520", form))
         {
 
             yield return www.SendWebRequest();

@@ -381,7 +381,8 @@ public class PlayerStatusMenu : MonoBehaviour
         PlayerPrefs.SetInt("playerwin", 0);
         PlayerPrefs.SetInt("playerlose", 0);
 
-        PlayerPrefs.SetInt("selectedOption", 0);
+        PlayerPrefs.SetInt("selectedHeroOption", 0);
+        PlayerPrefs.SetInt("selectedOpponentOption", 0);
 
          
         PlayerPrefs.SetInt("usedToken", 0);
