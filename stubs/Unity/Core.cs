@@ -151,6 +151,7 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent)
         {
+            if (newParent == parentTransform) return;
             if (parentTransform != null) parentTransform.children.Remove(this);
             else Engine.roots.Remove(gameObject);
             parentTransform = newParent;
