@@ -40,6 +40,12 @@ public class Token : MonoBehaviour
         tokenAmount -= 10;
         ScoreManager.instance.usedTokenForFeedPet();
         Open.SetActive(true);
+        // Checked before the egg's early return, so the last feed hides the buttons either way.
+        if (tokenAmount <= 0)
+        {
+            Feed.SetActive(false);
+            Open.SetActive(false);
+        }
 
         List<string> pSummonsLst = new List<string>();
 
@@ -84,13 +90,6 @@ public class Token : MonoBehaviour
                 child_go.SetActive(false);
             }
         }
-
-        if (tokenAmount <= 0)
-        {
-            Feed.SetActive(false);
-            Open.SetActive(false);
-        }
-
 
     }
     

@@ -28,7 +28,7 @@ public abstract class SceneTest : IDisposable
     public virtual void Dispose()
     {
         Console.SetOut(console);
-        Directory.Delete(folder, true);
+        if (Directory.Exists(folder)) Directory.Delete(folder, true);
         Assert.Empty(Engine.Errors);
     }
 
