@@ -270,6 +270,10 @@ public class ScoreManager : MonoBehaviour
 
     public void UpdatePlayerStatus()
     {
+        // The game keeps the new high score and max combo in PlayerPrefs only: send those.
+        playerhighscore = PlayerPrefs.GetInt("playerhighscore", 0);
+        playermaxcombowin = PlayerPrefs.GetInt("playermaxcombowin", 0);
+        totalgameplayed = playerwin + playerlose;
         StartCoroutine(ConnectToServer(currentUsername, playerhighscore, totalgameplayed, playerwin, playerlose, playermaxcombowin, balanceToken, redeemToken));
     }
 
