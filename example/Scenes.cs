@@ -93,7 +93,6 @@ public static class Scenes
         card.AddComponent<AttackedCard>();
         card.AddComponent<SpellDropManager>();
         Wire(card.AddComponent<CardView>());
-        Wire(gameManager.cardPrefab);
         Wire(gameManager);
 
         Script<ScoreManager>();

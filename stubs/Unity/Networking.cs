@@ -41,7 +41,6 @@ namespace UnityEngine.Networking
         public DownloadHandler downloadHandler { get; set; }
         public Result result { get; private set; } = Result.InProgress;
         public string error { get; private set; }
-        public long responseCode { get; private set; }
 
         public static UnityWebRequest Post(string uri, WWWForm formData) => new UnityWebRequest(uri, HttpMethod.Post, formData, new DownloadHandlerBuffer());
         internal static UnityWebRequest Get(string uri, DownloadHandler handler) => new UnityWebRequest(uri, HttpMethod.Get, null, handler);
@@ -68,10 +67,9 @@ namespace UnityEngine.Networking
             try
             {
                 using HttpResponseMessage response = await client.SendAsync(request).ConfigureAwait(false);
-                responseCode = (long)response.StatusCode;
                 downloadHandler?.Receive(await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false));
                 if (response.IsSuccessStatusCode) result = Result.Success;
-                else Fail(Result.ProtocolError, $"HTTP/1.1 {responseCode} {response.ReasonPhrase}");
+                else Fail(Result.ProtocolError, $"HTTP/1.1 {(int)response.StatusCode} {response.ReasonPhrase}");
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {

@@ -29,10 +29,8 @@ namespace UnityEngine
         static string Get(string key, string type) => Read().TryGetValue(key, out string[] entry) && entry[0] == type ? entry[1] : null;
 
         public static void SetInt(string key, int value) => Set(key, "int", value.ToString(CultureInfo.InvariantCulture));
-        public static void SetFloat(string key, float value) => Set(key, "float", value.ToString(CultureInfo.InvariantCulture));
         public static void SetString(string key, string value) => Set(key, "string", value);
         public static int GetInt(string key, int defaultValue = 0) => Get(key, "int") is string v ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
-        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, "float") is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         public static string GetString(string key, string defaultValue = "") => Get(key, "string") ?? defaultValue;
         public static bool HasKey(string key) => Read().ContainsKey(key);
         public static void DeleteAll() => File.Delete(FilePath);

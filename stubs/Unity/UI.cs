@@ -35,7 +35,6 @@ namespace UnityEngine.UI
         }
 
         public List<OptionData> options { get; set; } = new List<OptionData>();
-        public int value { get; set; }
 
         /// <summary>Appends to the options already there.</summary>
         public void AddOptions(List<string> options) => this.options.AddRange(options.Select(o => new OptionData(o)));
