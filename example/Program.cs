@@ -57,9 +57,8 @@ public static class Program
                 Scenes.Load(words[1]);
                 break;
             case "set":
-                MonoBehaviour owner = Scripts().First(s => s.GetType().GetField(words[1]) != null);
-                FieldInfo field = owner.GetType().GetField(words[1]);
-                field.SetValue(owner, Convert(arg ?? "", field.FieldType));
+                Scenes.Inspector[words[1]] = arg ?? "";
+                foreach (MonoBehaviour script in Scripts()) Scenes.Apply(script);
                 break;
             case "pref":
                 PlayerPrefs.SetString(words[1], arg ?? "");
@@ -86,7 +85,7 @@ public static class Program
         throw new ArgumentException("no script here has " + method);
     }
 
-    static object Convert(string value, Type type)
+    internal static object Convert(string value, Type type)
     {
         if (type == typeof(GameObject)) return Scenes.FindObject(value) ?? throw new ArgumentException("no object named " + value);
         if (type.IsEnum) return Enum.Parse(type, value);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
@@ -11,6 +12,9 @@ using UnityEngine.UI;
 public static class Scenes
 {
     static readonly string[] Pets = { "Pet", "Eagle", "Octopus", "Peacock", "Ant", "Elephant", "Dragon" };
+
+    /// <summary>Values set as in the Inspector, by field name; the scenes built later keep them.</summary>
+    public static readonly Dictionary<string, string> Inspector = new Dictionary<string, string>();
 
     /// <summary>Opens a named scene, or a scene that holds just the script of that class name.</summary>
     public static void Load(string name)
@@ -167,6 +171,17 @@ public static class Scenes
             {
                 field.SetValue(script, Child(script.gameObject, field.Name).AddComponent(type));
             }
+        }
+        Apply(script);
+    }
+
+    /// <summary>Gives the script the Inspector's values for the fields it has.</summary>
+    public static void Apply(Component script)
+    {
+        foreach (KeyValuePair<string, string> setting in Inspector)
+        {
+            FieldInfo field = script.GetType().GetField(setting.Key);
+            if (field != null) field.SetValue(script, Program.Convert(setting.Value, field.FieldType));
         }
     }
 

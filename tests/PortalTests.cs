@@ -191,8 +191,7 @@ public class PortalTests : SceneTest
     [Fact]
     public void LoadTextureFromUrlPutsTheTextureOnTheRenderer()
     {
-        Scenes.Load("LoadTextureFromURL");
-        Do("set TextureURL https://scoreportal.example/flags/Japan.png");
+        Do("set TextureURL https://scoreportal.example/flags/Japan.png", "load LoadTextureFromURL");
         Assert.Contains("LoadTextureFromURL: texture 16x16", Screen);
     }
 

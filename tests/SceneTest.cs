@@ -22,6 +22,7 @@ public abstract class SceneTest : IDisposable
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Path.Combine(folder, "data"));
         Environment.SetEnvironmentVariable("UNITY_WEB_BASE", null);
         Engine.Errors.Clear();
+        Scenes.Inspector.Clear();
         Console.SetOut(Log);
     }
 
