@@ -58,7 +58,7 @@ public static class Program
                 break;
             case "set":
                 Scenes.Inspector[words[1]] = arg ?? "";
-                foreach (MonoBehaviour script in Scripts()) Scenes.Apply(script);
+                foreach (MonoBehaviour script in Scripts()) Scenes.Apply(script, words[1]);
                 break;
             case "pref":
                 PlayerPrefs.SetString(words[1], arg ?? "");

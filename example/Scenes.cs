@@ -175,12 +175,12 @@ public static class Scenes
         Apply(script);
     }
 
-    /// <summary>Gives the script the Inspector's values for the fields it has.</summary>
-    public static void Apply(Component script)
+    /// <summary>Gives the script the Inspector's values (or just the named one) for the fields it has.</summary>
+    public static void Apply(Component script, string only = null)
     {
         foreach (KeyValuePair<string, string> setting in Inspector)
         {
-            FieldInfo field = script.GetType().GetField(setting.Key);
+            FieldInfo field = only == null || only == setting.Key ? script.GetType().GetField(setting.Key) : null;
             if (field != null) field.SetValue(script, Program.Convert(setting.Value, field.FieldType));
         }
     }

@@ -155,9 +155,8 @@ public class GameManager : MonoBehaviour
     public void CardsBattle(CardController attacker, CardController defender)
     {
         attacker.SetCanAttack(false);
-        int attackerAt = attacker.model.at;
         attacker.Damage(defender.model.at);
-        defender.Damage(attackerAt);
+        defender.Damage(attacker.model.at);
     }
 
     public void AttackToHero(CardController attacker)
