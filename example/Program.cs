@@ -89,6 +89,7 @@ public static class Program
     {
         if (type == typeof(GameObject)) return Scenes.FindObject(value) ?? throw new ArgumentException("no object named " + value);
         if (type.IsEnum) return Enum.Parse(type, value);
+        if (value.StartsWith('{') && type != typeof(string)) return JsonUtility.FromJson(value, type); // a serializable class, as the Inspector holds it
         return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
@@ -163,7 +164,7 @@ public static class Program
             };
             if (!string.IsNullOrEmpty(shown)) screen.AppendLine($"  {name}: {shown}");
         }
-        if (obj.GetComponents<Component>().Length == 1 && obj.transform.childCount == 0 && obj.transform.parent != null)
+        if (obj.GetComponents<Component>().Length == 1 && obj.transform.parent != null)
         {
             screen.AppendLine($"  [{name}]");
         }

@@ -46,7 +46,15 @@ public static class Scenes
                 Script<DorreNorCardGameDetail>();
                 break;
             case "DorreNorReport":
-                Script<DorreNorReportManager>();
+                DorreNorReportManager report = Script<DorreNorReportManager>();
+                foreach (FieldInfo field in typeof(DorreNorReportManager).GetFields())
+                {
+                    // each pet page (pet_side_language) inside its language group (language_G_side), each group inside its side's panel
+                    string[] parts = field.Name.Split('_');
+                    if (parts.Length != 3 || field.FieldType != typeof(GameObject)) continue;
+                    string parent = parts[1] == "G" ? "panel_" + parts[2] : parts[2] + "_G_" + parts[1];
+                    ((GameObject)field.GetValue(report)).transform.SetParent(((GameObject)typeof(DorreNorReportManager).GetField(parent).GetValue(report)).transform);
+                }
                 break;
             case "Shopping":
                 Script<RedeemManagement>();
@@ -97,6 +105,8 @@ public static class Scenes
         card.AddComponent<AttackedCard>();
         card.AddComponent<SpellDropManager>();
         Wire(card.AddComponent<CardView>());
+        gameManager.resultPanel = Child(gameManager.gameObject, "resultPanel");
+        gameManager.resultText = Child(gameManager.resultPanel, "resultText").AddComponent<TextMeshProUGUI>();
         Wire(gameManager);
 
         Script<ScoreManager>();

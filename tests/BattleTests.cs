@@ -152,7 +152,7 @@ public class BattleTests : SceneTest
         Assert.Equal(enemyMana, Game.enemy.manaCost);
 
         Do("click Restart");
-        Assert.DoesNotContain("[resultPanel]", Screen);
+        Assert.DoesNotContain("resultText", Screen);
         Assert.Equal(10, Game.enemy.heroHp);
         Assert.Equal(4, Cards(Game.playerHandTransform).Length);
         Assert.Empty(Cards(Game.playerFieldTransform));

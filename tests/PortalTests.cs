@@ -170,13 +170,18 @@ public class PortalTests : SceneTest
 
         string[] languages = { "Japanese", "Korean", "Chinese", "Taiwan", "Malaysia", "English", "French", "Malagasy", "Vietnamese" };
         string[] codes = { "jp", "kr", "cn", "tw", "my", "en", "fr", "mg", "vn" };
-        foreach (var (side, pet) in new[] { ("L", "oc"), ("R", "an") })
+        string[] sides = { "L", "R" };
+        string[] groupsAndPages = (from side in sides from code in codes select $"{code}_G_{side}")
+            .Concat(from pet in new[] { "ea", "oc", "pe", "an", "el" } from side in sides from code in codes select $"{pet}_{side}_{code}").ToArray();
+        foreach (var (side, pet) in new[] { ("R", "an"), ("L", "oc") })
+        {
+            Do(side == "L" ? "click Left" : "click Right");
             for (int i = 0; i < languages.Length; i++)
             {
                 Do($"click {languages[i]}_{side}");
-                Assert.Equal(new[] { $"{codes[i]}_G_{side}" }, codes.Select(c => $"{c}_G_{side}").Where(Shown));
-                Assert.True(Shown($"{pet}_{side}_{codes[i]}"), $"{languages[i]}_{side} shows no {pet}_{side}_{codes[i]}");
+                Assert.Equal(new[] { $"{codes[i]}_G_{side}", $"{pet}_{side}_{codes[i]}" }, groupsAndPages.Where(Shown));
             }
+        }
 
         Do("click Back");
         Assert.StartsWith("== PlayerStatus ==", Screen);

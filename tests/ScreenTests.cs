@@ -226,17 +226,12 @@ public class ScreenTests : SceneTest
     [Fact]
     public void JsonWriterWritesHeroAndList()
     {
-        Do("load JSONWriter");
-        var writer = Script<JSONWriter>();
-        writer.myHero.name_Str = "Falcon";
-        writer.myHero.id_Str = "hero002";
-        writer.myHeroList.hero = new[] { writer.myHero };
-        Do("click outputJSON");
+        Do("load JSONWriter", "set myHero {\"name_Str\":\"Falcon\",\"id_Str\":\"hero002\"}",
+            "set myHeroList {\"hero\":[{\"name_Str\":\"Falcon\"},{\"name_Str\":\"Nova\"}]}", "click outputJSON");
         using JsonDocument hero = JsonDocument.Parse(File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("UNITY_DATA_PATH"), "text.txt")));
         using JsonDocument list = JsonDocument.Parse(File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("UNITY_DATA_PATH"), "text2.txt")));
         Assert.Equal("Falcon", hero.RootElement.GetProperty("name_Str").GetString());
         Assert.Equal("hero002", hero.RootElement.GetProperty("id_Str").GetString());
-        JsonElement first = Assert.Single(list.RootElement.GetProperty("hero").EnumerateArray());
-        Assert.Equal("Falcon", first.GetProperty("name_Str").GetString());
+        Assert.Equal(new[] { "Falcon", "Nova" }, list.RootElement.GetProperty("hero").EnumerateArray().Select(h => h.GetProperty("name_Str").GetString()));
     }
 }

@@ -31,7 +31,6 @@ public static class PortalServer
             .Select(line => line.Split('|'))
             .ToList();
         byte[] blankPng = File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "blank.png"));
-        byte[] lastUpload = null;
         object gate = new object();
 
         // Sorts by highscore (descending, ties keep file order) and writes each rank into field 6.
@@ -122,8 +121,6 @@ public static class PortalServer
             {
                 return Results.Text("Invalid base64", "text/plain", statusCode: 400);
             }
-            lock (gate)
-                lastUpload = bytes;
             return Results.Text("Received " + bytes.Length + " bytes", "text/plain");
         });
 
