@@ -40,7 +40,10 @@ public class DBManager : MonoBehaviour
 
             yield return www.SendWebRequest();
 
-            Debug.Log(www.downloadHandler.text);
+            if (www.result != UnityWebRequest.Result.Success)
+                Debug.Log(www.error);
+            else
+                Debug.Log(www.downloadHandler.text);
 
         }
     }

@@ -520,6 +520,9 @@ public class LeaderboardController : MonoBehaviour
 		if(playerDeckNumber_Value == 0)
 		{
 			playerDeckNumberText.text="No. 000 Deck Player";
+		}else if(playerDeckNumber_Value > 99)
+		{
+			playerDeckNumberText.text="No."+playerDeckNumber+" Deck Player";
 		}else if(playerDeckNumber_Value > 9)
 		{
 			playerDeckNumberText.text="No.0"+playerDeckNumber+" Deck Player";

@@ -26,7 +26,7 @@ public class LoadTextureFromURL : MonoBehaviour
 
     IEnumerator DownloadImage(string MediaUrl)
     {
-        UnityWebRequest request = UnityWebRequestTexture.GetTexture(MediaUrl);
+        using UnityWebRequest request = UnityWebRequestTexture.GetTexture(MediaUrl);
         yield return request.SendWebRequest();
         if (request.result != UnityWebRequest.Result.Success)
             Debug.Log(request.error);

@@ -26,11 +26,11 @@ public class PlayerInfoList
     }
 
     public int HeroCount(){
-        return hero_PiLst.Count;
+        return hero_PiLst == null ? 0 : hero_PiLst.Count;
     }
 
     public int OpponentCount(){
-        return opponent_PiLst.Count;
+        return opponent_PiLst == null ? 0 : opponent_PiLst.Count;
     }
 
 

@@ -247,6 +247,11 @@ public class PlayerStatusMenu : MonoBehaviour
             playerDeckNumberText.text = ("No.000");
             playerDeckNumberText2.text = ("No.000");
         }
+        else if (playerDeckNumber_Value >= 100)
+        {
+            playerDeckNumberText.text = ("No.") + playerDeckNumber;
+            playerDeckNumberText2.text = ("No.") + playerDeckNumber;
+        }
         else if (playerDeckNumber_Value >= 10)
         {
             playerDeckNumberText.text = ("No.0") + playerDeckNumber;
@@ -262,7 +267,7 @@ public class PlayerStatusMenu : MonoBehaviour
     }
     IEnumerator DownloadImage(string countryFlagJurl)
     {
-        UnityWebRequest request = UnityWebRequestTexture.GetTexture(countryFlagJurl);
+        using UnityWebRequest request = UnityWebRequestTexture.GetTexture(countryFlagJurl);
         yield return request.SendWebRequest();
         if (request.result != UnityWebRequest.Result.Success)
         {
@@ -278,7 +283,7 @@ public class PlayerStatusMenu : MonoBehaviour
     }
     IEnumerator DownloadAvatarImage(string playerAvatarURL)
     {
-        UnityWebRequest request = UnityWebRequestTexture.GetTexture(playerAvatarURL);
+        using UnityWebRequest request = UnityWebRequestTexture.GetTexture(playerAvatarURL);
         yield return request.SendWebRequest();
         if (request.result != UnityWebRequest.Result.Success)
         {
@@ -372,6 +377,7 @@ public class PlayerStatusMenu : MonoBehaviour
         info.text = "You are just loged out.";
         currentUsername = "";
         PlayerPrefs.SetString(ukey, currentUsername);
+        PlayerPrefs.SetString("password", "");
         playerAvatarURL = "";
         PlayerPrefs.SetString("playerAvatarURL", playerAvatarURL);
 
@@ -440,6 +446,10 @@ public class PlayerStatusMenu : MonoBehaviour
         if (playerDeckNumber_Value == 0)
         {
             playerDeckNumberText2.text = ("No.000");
+        }
+        else if (playerDeckNumber_Value >= 100)
+        {
+            playerDeckNumberText2.text = ("No.") + playerDeckNumber;
         }
         else if (playerDeckNumber_Value >= 10)
         {
@@ -518,35 +528,35 @@ public class PlayerStatusMenu : MonoBehaviour
 
         string[] dataArray = data.Split('|');
 
-        string playerhighscore = dataArray[3];
-        int playerhighscore_Value = System.Int32.Parse(playerhighscore);
+        playerhighscore_Value = System.Int32.Parse(dataArray[3]);
+        playerhighscore = playerhighscore_Value;
         playerhighscoreText.text = playerhighscore_Value.ToString();
         PlayerPrefs.SetInt("playerhighscore", playerhighscore_Value);
 
-        string playermaxcombowin = dataArray[4];
-        int playermaxcombowin_Value = System.Int32.Parse(playermaxcombowin);
+        playermaxcombowin_Value = System.Int32.Parse(dataArray[4]);
+        playermaxcombowin = playermaxcombowin_Value;
         playermaxcombowinText.text = playermaxcombowin_Value.ToString();
         PlayerPrefs.SetInt("playermaxcombowin", playermaxcombowin_Value);
 
-        string playerwin = dataArray[12];
-        int playerwin_Value = System.Int32.Parse(playerwin);
+        playerwin_Value = System.Int32.Parse(dataArray[12]);
+        playerwin = playerwin_Value;
         playerwinText.text = playerwin_Value.ToString();
         PlayerPrefs.SetInt("playerwin", playerwin_Value);
 
-        string playerlose = dataArray[13];
-        int playerlose_Value = System.Int32.Parse(playerlose);
+        playerlose_Value = System.Int32.Parse(dataArray[13]);
+        playerlose = playerlose_Value;
         playerloseText.text = playerlose_Value.ToString();
         PlayerPrefs.SetInt("playerlose", playerlose_Value);
 
-        string redeemToken = dataArray[15];
-        float redeemToken_Float = System.Single.Parse(redeemToken);
+        float redeemToken_Float = System.Single.Parse(dataArray[15], System.Globalization.CultureInfo.InvariantCulture);
         redeemToken_Value = Mathf.FloorToInt(redeemToken_Float);
+        redeemToken = redeemToken_Value;
         redeemTokenText.text = Mathf.FloorToInt(redeemToken_Value).ToString();
         PlayerPrefs.SetInt("usedToken", redeemToken_Value);
 
         totalgameplayed = (playerwin_Value + playerlose_Value);
 
-        balanceToken = playerhighscore_Value + 1000 + (playerwin_Value * 8) + (playermaxcombowin_Value * 88) - (playerlose_Value * 10);
+        balanceToken = playerhighscore_Value + 1000 + (playerwin_Value * 8) + (playermaxcombowin_Value * 88) - (playerlose_Value * 10) - redeemToken_Value;
         balanceTokenText.text = balanceToken.ToString();
 
         if (totalgameplayed == 0)

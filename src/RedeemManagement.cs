@@ -296,10 +296,11 @@ public class RedeemManagement : MonoBehaviour
 
 
     /// <summary>
-    /// Checks balanceToken as last set by Total or Start, so Total must run after the selections
-    /// change or this judges old ones. A balance of exactly 0 counts as enough.
+    /// Runs Total first, so the balance checked is that of the current selections. A balance of
+    /// exactly 0 counts as enough.
     /// </summary>
     public void Order() {
+        Total();
 
         if (balanceToken < 0) {
             CommingSoon.SetActive(false);

@@ -112,6 +112,8 @@ public class ScoreManager : MonoBehaviour
 
         if (playermaxcombowin < playercombowin)
         {
+            playermaxcombowin = playercombowin;
+            playermaxcombowinText.text = "/ Max " + playermaxcombowin.ToString();
             PlayerPrefs.SetInt("playermaxcombowin", playercombowin);
         }
     }
@@ -144,6 +146,8 @@ public class ScoreManager : MonoBehaviour
 
         if (enemymaxcombowin < enemycombowin)
         {
+            enemymaxcombowin = enemycombowin;
+            enemymaxcombowinText.text = "/ Max " + enemymaxcombowin.ToString();
             PlayerPrefs.SetInt("enemymaxcombowin", enemycombowin);
         }
     }
@@ -270,11 +274,13 @@ public class ScoreManager : MonoBehaviour
 
     public void UpdatePlayerStatus()
     {
-        // The game keeps the new high score and max combo in PlayerPrefs only: send those.
+        // The game keeps the new high score in PlayerPrefs only: send that, with the balance as it
+        // stands now and the tokens used as the redeemed ones (as PlayerStatus does).
         playerhighscore = PlayerPrefs.GetInt("playerhighscore", 0);
-        playermaxcombowin = PlayerPrefs.GetInt("playermaxcombowin", 0);
         totalgameplayed = playerwin + playerlose;
-        StartCoroutine(ConnectToServer(currentUsername, playerhighscore, totalgameplayed, playerwin, playerlose, playermaxcombowin, balanceToken, redeemToken));
+        miningToekn = playerhighscore + 1000 + (playerwin * 8) + (playermaxcombowin *88) - (playerlose * 10);
+        balanceToken = miningToekn - redeemToken - usedToken;
+        StartCoroutine(ConnectToServer(currentUsername, playerhighscore, totalgameplayed, playerwin, playerlose, playermaxcombowin, balanceToken, usedToken));
     }
 
     IEnumerator ConnectToServer(string currentUsername, int playerhighscore, int totalgameplayed, int playerwin, int playerlose, int playermaxcombowin, int balanceToken, int redeemToken)

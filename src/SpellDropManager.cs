@@ -8,11 +8,11 @@ public class SpellDropManager : MonoBehaviour, IDropHandler
         CardController cardAttacker = eventData.pointerDrag.GetComponent<CardController>(); // get the attacker card that was dropped
         CardController cardDefender = this.GetComponent<CardController>(); // get the defender card that this panel represents
 
-        if (!eventData.pointerDrag.GetComponent<CardMovement>().isDraggable)
-            return; // check draggable permission
-
         if (cardAttacker == null) // mouse drag a card from outside of a game
             return;
+
+        if (!eventData.pointerDrag.GetComponent<CardMovement>().isDraggable)
+            return; // check draggable permission
 
         if (cardAttacker.CanUseSpell())
         {

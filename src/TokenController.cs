@@ -9,7 +9,7 @@ public class TokenController : MonoBehaviour
 
     public void SetMaxToken(int token)
     {
-        tokenSlider.maxValue = 100;
+        tokenSlider.maxValue = token;
         tokenSlider.value = token;
 
         fill.color = gradient.Evaluate(1f);

@@ -43,6 +43,8 @@ public class jsonController : MonoBehaviour
         Debug.Log(sep1);
 
         string[] sep2 = sep1[0].Split('|');
+        if (sep2.Length < 5) // no record, e.g. an empty leaderboard
+            return;
 
         Debug.Log(sep2[0] + " " +sep2[1] + " " +sep2[2]+ " " +sep2[3]+ " " +sep2[4] );
 

@@ -142,6 +142,7 @@ public class BattleTests : SceneTest
         Assert.Contains("[resultPanel]", Screen);
         Assert.Contains("playerwinText: 1 W", Screen);
         Assert.Contains("enemyloseText: 1 L", Screen);
+        Assert.Contains("playermaxcombowinText: / Max 1", Screen);
         Assert.Equal(1, PlayerPrefs.GetInt("playerwin"));
         Assert.Equal(1, PlayerPrefs.GetInt("enemylose"));
         Assert.Equal(1, PlayerPrefs.GetInt("playermaxcombowin"));

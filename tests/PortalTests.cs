@@ -99,10 +99,13 @@ public class PortalTests : SceneTest
         Do("click Confirm");
         Assert.Contains("info: Your data has been loaded successfully!", Screen);
         foreach (string line in new[] { "playerhighscoreText: 45210", "playerwinText: 70", "playerloseText: 50",
-            "playerwinrateText: 58.33 %", "redeemTokenText: 200" })
+            "playerwinrateText: 58.33 %", "redeemTokenText: 200", "balanceTokenText: 46598" })
             Assert.Contains(line, Screen);
         Assert.Equal(new[] { 45210, 6, 70, 50, 200 },
             new[] { "playerhighscore", "playermaxcombowin", "playerwin", "playerlose", "usedToken" }.Select(k => PlayerPrefs.GetInt(k, -1)));
+
+        Do("click UpdatePlayerStatus"); // sends the loaded stats, not the ones from the start
+        Assert.Equal(new[] { "45210", "6", "120", "70", "50", "46598", "200" }, new[] { 3, 4, 11, 12, 13, 14, 15 }.Select(i => Record("tester")[i]));
     }
 
     [Fact]
@@ -126,11 +129,12 @@ public class PortalTests : SceneTest
         int highscore = PlayerPrefs.GetInt("playerhighscore");
         Assert.True(highscore > 0);
 
-        Do("click UpdatePlayerStatus");
+        Do("click OnFeed PetField", "click UpdatePlayerStatus");
         Assert.Contains("info: Your result has been submitted successfully.", Screen);
         string[] record = Record("tester");
         Assert.Equal(highscore.ToString(), record[3]);
-        Assert.Equal(new[] { "1", "1", "0" }, new[] { 11, 12, 13 }.Select(i => record[i]));
+        // games, wins, losses, balance (highscore + 1000 + 1 win * 8 + max combo 1 * 88 - 10 fed), redeemed
+        Assert.Equal(new[] { "1", "1", "0", (highscore + 1086).ToString(), "10" }, new[] { 11, 12, 13, 14, 15 }.Select(i => record[i]));
 
         Do("click Reset");
         Assert.False(PlayerPrefs.HasKey("accountusername") || PlayerPrefs.HasKey("playerhighscore"));

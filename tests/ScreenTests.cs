@@ -109,6 +109,7 @@ public class ScreenTests : SceneTest
     public void PlayerStatusButtonsWithoutPortal()
     {
         PlayerPrefs.SetString("accountusername", "bob");
+        PlayerPrefs.SetString("password", "secret");
         PlayerPrefs.SetInt("playerhighscore", 500);
         PlayerPrefs.SetInt("selectedHeroOption", 5);
         PlayerPrefs.SetInt("selectedOpponentOption", 3);
@@ -135,6 +136,7 @@ public class ScreenTests : SceneTest
         Do("click AccountLogout");
         Assert.Equal("Login", Engine.SceneName);
         Assert.Equal("", PlayerPrefs.GetString("accountusername", "x"));
+        Assert.Equal("", PlayerPrefs.GetString("password", "x"));
         Assert.Equal(0, PlayerPrefs.GetInt("playerhighscore", -1));
         Assert.Equal(0, PlayerPrefs.GetInt("selectedHeroOption", -1));
         Assert.Equal(0, PlayerPrefs.GetInt("selectedOpponentOption", -1));
