@@ -38,7 +38,7 @@ public class ScoreManager : MonoBehaviour
     private int enemyhighscore;
 
     private int totalgameplayed;
-    private int miningToekn;
+    private int miningToken;
     private int redeemToken;
     private int balanceToken;
     private int usedToken;
@@ -93,8 +93,8 @@ public class ScoreManager : MonoBehaviour
         enemymaxcombowinText.text = "/ Max " + enemymaxcombowin.ToString();
 
         totalgameplayed = playerwin + playerlose;
-        miningToekn = playerhighscore + 1000 + (playerwin * 8) + (playermaxcombowin *88) - (playerlose * 10);
-        balanceToken = miningToekn - redeemToken - usedToken;
+        miningToken = playerhighscore + 1000 + (playerwin * 8) + (playermaxcombowin *88) - (playerlose * 10);
+        balanceToken = miningToken - redeemToken - usedToken;
 
     }
 
@@ -278,8 +278,8 @@ public class ScoreManager : MonoBehaviour
         // stands now and the tokens used as the redeemed ones (as PlayerStatus does).
         playerhighscore = PlayerPrefs.GetInt("playerhighscore", 0);
         totalgameplayed = playerwin + playerlose;
-        miningToekn = playerhighscore + 1000 + (playerwin * 8) + (playermaxcombowin *88) - (playerlose * 10);
-        balanceToken = miningToekn - redeemToken - usedToken;
+        miningToken = playerhighscore + 1000 + (playerwin * 8) + (playermaxcombowin *88) - (playerlose * 10);
+        balanceToken = miningToken - redeemToken - usedToken;
         StartCoroutine(ConnectToServer(currentUsername, playerhighscore, totalgameplayed, playerwin, playerlose, playermaxcombowin, balanceToken, usedToken));
     }
 
