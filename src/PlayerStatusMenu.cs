@@ -265,9 +265,9 @@ public class PlayerStatusMenu : MonoBehaviour
         StartCoroutine(DownloadImage(countryFlagURL));
         StartCoroutine(DownloadAvatarImage(playerAvatarURL));
     }
-    IEnumerator DownloadImage(string countryFlagJurl)
+    IEnumerator DownloadImage(string countryFlagURL)
     {
-        using UnityWebRequest request = UnityWebRequestTexture.GetTexture(countryFlagJurl);
+        using UnityWebRequest request = UnityWebRequestTexture.GetTexture(countryFlagURL);
         yield return request.SendWebRequest();
         if (request.result != UnityWebRequest.Result.Success)
         {
@@ -351,7 +351,6 @@ public class PlayerStatusMenu : MonoBehaviour
 
             else
             {
-                string sdata = www.downloadHandler.text;
                 info.text = ("Your Data has been updated to server successfully");
 
 
@@ -551,7 +550,7 @@ public class PlayerStatusMenu : MonoBehaviour
         float redeemToken_Float = System.Single.Parse(dataArray[15], System.Globalization.CultureInfo.InvariantCulture);
         redeemToken_Value = Mathf.FloorToInt(redeemToken_Float);
         redeemToken = redeemToken_Value;
-        redeemTokenText.text = Mathf.FloorToInt(redeemToken_Value).ToString();
+        redeemTokenText.text = redeemToken_Value.ToString();
         PlayerPrefs.SetInt("usedToken", redeemToken_Value);
 
         totalgameplayed = (playerwin_Value + playerlose_Value);
