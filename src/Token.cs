@@ -29,7 +29,7 @@ public class Token : MonoBehaviour
     void Start()
     {
         maxToken = 100;
-        tokenAmount = 100;
+        tokenAmount = maxToken;
         token = GetComponent<TextMeshProUGUI>();
         currentToken = tokenAmount;
         tokenController.SetMaxToken(maxToken);
@@ -69,7 +69,6 @@ public class Token : MonoBehaviour
 
         }
 
-        i = Random.Range(0, pSummonsLst.Count);
         i = Random.Range(0, pSummonsLst.Count);
 
         selectedSummon = pSummonsLst[i];
@@ -111,7 +110,7 @@ public class Token : MonoBehaviour
 
     public void RestartforPlayer()
     {
-        tokenAmount = 100;
+        tokenAmount = maxToken;
         Pet.SetActive(true);
         Eagle.SetActive(false);
         Octopus.SetActive(false);
