@@ -218,7 +218,7 @@ public class DorreNorReportManager : MonoBehaviour
 		{
 			petAn.SetActive(true);
 		}
-		else if (code_L == "5") //ELK
+		else if (code_L == "5") //ELEPHANT
 		{
 			petEl.SetActive(true);
 		}
@@ -259,7 +259,7 @@ public class DorreNorReportManager : MonoBehaviour
 		{
 			petAn.SetActive(true);
 		}
-		else if (code_R == "5") //ELK
+		else if (code_R == "5") //ELEPHANT
 		{
 			petEl.SetActive(true);
 		}
@@ -286,7 +286,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_jp.SetActive(true);
 		}
@@ -329,7 +329,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_kr.SetActive(true);
 		}
@@ -371,7 +371,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_cn.SetActive(true);
 		}
@@ -413,7 +413,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_tw.SetActive(true);
 		}
@@ -455,7 +455,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_my.SetActive(true);
 		}
@@ -497,7 +497,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_en.SetActive(true);
 		}
@@ -541,7 +541,7 @@ public class DorreNorReportManager : MonoBehaviour
 
 
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_fr.SetActive(true);
 		}
@@ -583,7 +583,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(true);
         vn_G_L.SetActive(false);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_mg.SetActive(true);
 		}
@@ -625,7 +625,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_L.SetActive(false);
         vn_G_L.SetActive(true);
 
-        if(code_L == "5") //ELK
+        if(code_L == "5") //ELEPHANT
 		{
 			el_L_vn.SetActive(true);
 		}
@@ -668,7 +668,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_jp.SetActive(true);
 		}
@@ -710,7 +710,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_kr.SetActive(true);
 		}
@@ -752,7 +752,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_cn.SetActive(true);
 		}
@@ -794,7 +794,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_tw.SetActive(true);
 		}
@@ -836,7 +836,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_my.SetActive(true);
 		}
@@ -878,7 +878,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_en.SetActive(true);
 		}
@@ -920,7 +920,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_fr.SetActive(true);
 		}
@@ -962,7 +962,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(true);
         vn_G_R.SetActive(false);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_mg.SetActive(true);
 		}
@@ -1004,7 +1004,7 @@ public class DorreNorReportManager : MonoBehaviour
         mg_G_R.SetActive(false);
         vn_G_R.SetActive(true);
 
-        if(code_R == "5") //ELK
+        if(code_R == "5") //ELEPHANT
 		{
 			el_R_vn.SetActive(true);
 		}
