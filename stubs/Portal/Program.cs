@@ -24,7 +24,7 @@ public static class PortalServer
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         var app = builder.Build();
 
-        // Per-server state: the player records (one string[] of 17 fields each) and the last upload.
+        // Per-server state: the player records (one string[] of 17 fields each).
         string dataPath = app.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "players.txt");
         List<string[]> players = File.ReadAllLines(dataPath)
             .Where(line => line.Trim().Length > 0)
